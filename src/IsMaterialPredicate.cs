@@ -1,0 +1,7 @@
+namespace MaxMaterialBindings {
+  /// <summary>
+  /// This class has no members.
+  /// </summary>
+  public class IsMaterialPredicate {
+  }
+}

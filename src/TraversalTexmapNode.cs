@@ -1,0 +1,37 @@
+namespace MaxMaterialBindings
+{
+    using MaxExplorerBindings;
+
+    /// <summary>
+    /// Traversal node for texture maps in scene
+    /// </summary>
+    public partial class TraversalTexmapNode : TraversalMaterialBaseNode
+    {
+        /// <summary>
+        /// Loads the icon once per type, before the first node is created or any static member is
+        /// used.
+        /// </summary>
+        static TraversalTexmapNode()
+        {
+            sBuiltInIcon = MaxMaterialBindingsResources.GetMultiIcon("TexmapNodeTinyIcon");
+        }
+
+        /// <summary>
+        /// A texture map is passed to the base as a MtlBase pointer so all material nodes share one
+        /// storage and compare path.
+        /// </summary>
+        public unsafe TraversalTexmapNode(Texmap* pMap, int subIndexInParent)
+            : base((MtlBase*)pMap, subIndexInParent)
+        {
+        }
+
+        /// <summary>
+        /// Get the built-in thumbnail icon
+        /// </summary>
+        /// <returns>Built-in small thumbnail icon</returns>
+        internal override CSharpUtilities.MultiIcon GetBuiltInThumbnail()
+        {
+            return sBuiltInIcon;
+        }
+    }
+}
