@@ -41,12 +41,52 @@ namespace MaxMaterialBindings {
       }
     }
 
+    /// <summary>
+    /// Valid with exactly one material node, not a map, chosen in the explorer.
+    /// </summary>
+    public override bool IsValid() {
+      return null != GetSelectedMaterialNode();
+    }
+
+    /// <summary>
+    /// Gives the chosen material to every object selected in the viewport.
+    /// </summary>
+    public override unsafe void Execute() {
+      TraversalMaterialBaseNode materialNode = GetSelectedMaterialNode();
+      if (null == materialNode) {
+	return;
+      }
+
+      INodeTab selectedNodes;
+      Module1.NodeTabInit(&selectedNodes);
+      Module1.GetSelectedNodes(&selectedNodes);
+      for (int i = 0; i < Module1.NodeTabCount((x*)&selectedNodes); ++i) {
+	Module1.INodeSetMtl(*Module1.NodeTabElementAt((x*)&selectedNodes, i), materialNode.GetMaterial());
+      }
+      Module1.NodeTabRelease(&selectedNodes);
+    }
+
     // Member methods
 
     /// <summary>
     /// Attempts to cancel the execution of this command.
     /// </summary>
     public override void Cancel() {
+    }
+
+    /// <summary>
+    /// The single chosen node when it wraps a material, else null.
+    /// </summary>
+    private TraversalMaterialBaseNode GetSelectedMaterialNode() {
+      if (null == Explorer || 1 != Explorer.GetSelectedNodeCount()) {
+	return null;
+      }
+
+      TraversalNode selectedNode = Explorer.GetSelectedNodes()[0];
+      if (MaterialUtilities.kMaterialClassID != MaterialUtilities.GetWrappedMtlType(selectedNode)) {
+	return null;
+      }
+      return (TraversalMaterialBaseNode)selectedNode;
     }
 
     // Construction

@@ -95,6 +95,15 @@ namespace MaxMaterialBindings {
       }
     }
 
+    /// <summary>
+    /// Marks every entry stale and keeps the icons, as Dirty does for one type.
+    /// </summary>
+    public void DirtyAll() {
+      foreach (CachedThumbnailIcon cachedThumbnailIcon in mCachedThumbnailDictionary.Values) {
+	cachedThumbnailIcon.IsDirty = true;
+      }
+    }
+
     public void Clear() {
       mCachedThumbnailDictionary.Clear();
     }

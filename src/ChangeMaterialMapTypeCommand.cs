@@ -69,6 +69,28 @@ namespace MaxMaterialBindings {
     }
 
     /// <summary>
+    /// Asks the host's browser for a new material or map of the chosen one's kind. The new one
+    /// takes the old one's name, and its place wherever the old one was referenced; a cancel
+    /// changes nothing.
+    /// </summary>
+    public override unsafe void Execute() {
+      if (!IsValid()) {
+	return;
+      }
+
+      TraversalMaterialBaseNode selectedNode = (TraversalMaterialBaseNode)Explorer.GetSelectedNodes()[0];
+      MtlBase* oldMaterial = selectedNode.GetMaterial();
+      int cancel = 0;
+      MtlBase* newMaterial = Module1.DoMaterialBrowseDlg(null, MaterialUtilities.GetWrappedMtlType(selectedNode), &cancel);
+      if (0 != cancel || null == newMaterial) {
+	return;
+      }
+
+      Module1.MtlBaseSetName(newMaterial, Module1.MtlBaseGetName(oldMaterial));
+      Module1.ReferenceTargetReplaceDependents((ReferenceTarget*)oldMaterial, (ReferenceTarget*)newMaterial);
+    }
+
+    /// <summary>
     /// Attempts to cancel the execution of this command.
     /// </summary>
     public override void Cancel() {

@@ -18,6 +18,17 @@ namespace MaxMaterialBindings {
     }
     protected MapChannelProperty() : base(GetName(), MaxMaterialBindingsResources.GetString("MapChannelProperty")) { }
 
+    /// <summary>
+    /// The same channel as MappingChannelProperty, null for a node without map coordinates.
+    /// </summary>
+    protected override unsafe object DoGetValue(TraversalBaseNode component) {
+      UVGen* coordinates = MappingChannelProperty.GetMapCoordinates(component);
+      if (null == coordinates) {
+	return null;
+      }
+      return Module1.UVGenGetMapChannel(coordinates);
+    }
+
     protected override void DoSetValue(TraversalBaseNode component, object value) {
     }
   }

@@ -37,7 +37,7 @@ namespace MaxMaterialBindings {
     public virtual object GetMaximumBound(TraversalNode node) {
       TraversalMaterialBaseNode materialNode = null;
       materialNode = node as TraversalMaterialBaseNode;
-      if (null == materialNode || null == (object)DoGetValue(materialNode)) {
+      if (null == materialNode || sMappingChannelNone == DoGetValue(materialNode)) {
 	return sMappingChannelNone;
       } else {
 	return sMaximumMappingChannel;
@@ -50,7 +50,7 @@ namespace MaxMaterialBindings {
     public virtual object GetMinimumBound(TraversalNode node) {
       TraversalMaterialBaseNode materialNode = null;
       materialNode = node as TraversalMaterialBaseNode;
-      if (null == materialNode || null == (object)DoGetValue(materialNode)) {
+      if (null == materialNode || sMappingChannelNone == DoGetValue(materialNode)) {
 	return sMappingChannelNone;
       } else {
 	return sMinimumMappingChannel;

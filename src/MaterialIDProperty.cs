@@ -34,6 +34,24 @@ namespace MaxMaterialBindings {
       return sMinimumMaterialID;
     }
 
+    /// <summary>
+    /// The material's effects channel ID, 0 for a node without a material.
+    /// </summary>
+    protected override unsafe uint DoGetValue(TraversalBaseNode component) {
+      TraversalMaterialBaseNode materialNode = component as TraversalMaterialBaseNode;
+      if (null == materialNode || null == materialNode.GetMaterial()) {
+	return 0;
+      }
+      return Module1.MtlBaseGetEffectsChannel(materialNode.GetMaterial());
+    }
+
+    protected override unsafe void DoSetValue(TraversalBaseNode component, uint value) {
+      TraversalMaterialBaseNode materialNode = component as TraversalMaterialBaseNode;
+      if (null != materialNode && null != materialNode.GetMaterial()) {
+	Module1.MtlBaseSetEffectsChannel(materialNode.GetMaterial(), value);
+      }
+    }
+
     // Constructor
 
     protected MaterialIDProperty()

@@ -32,5 +32,28 @@ namespace MaxMaterialBindings {
 
       return rootTraversalNode;
     }
+
+    /// <summary>
+    /// The super class ID of the material or map that the node wraps, 0 for any other node.
+    /// </summary>
+    public static unsafe uint GetWrappedMtlType(TraversalNode node) {
+      TraversalMaterialBaseNode materialNode = null;
+      materialNode = node as TraversalMaterialBaseNode;
+      if (null == materialNode || null == materialNode.GetMaterial()) {
+	return 0;
+      }
+
+      Animatable* material = (Animatable*)materialNode.GetMaterial();
+      if (0 != Module1.IsMtl(material)) {
+	return kMaterialClassID;
+      } else if (0 != Module1.IsTex(material)) {
+	return kTexmapClassID;
+      } else {
+	return 0;
+      }
+    }
+
+    internal const uint kMaterialClassID = 3072;
+    internal const uint kTexmapClassID = 3088;
   }
 }

@@ -3,7 +3,7 @@ using CSharpUtilities;
 using ExplorerFramework;
 using LayoutTransToken = System.UInt64;
 using ManagedServices;
-using ManagedServices.AppSDK;
+using System.Runtime.InteropServices;
 
 namespace MaxMaterialBindings {
   /// <summary>
@@ -39,6 +39,21 @@ namespace MaxMaterialBindings {
       } else {
 	return false;
       }
+    }
+
+    /// <summary>
+    /// Adds the chosen material to the host's user material library, handing over the explorer's
+    /// window and title.
+    /// </summary>
+    public override unsafe void Execute() {
+      TraversalMaterialBaseNode materialNode = GetSingleSelectedMaterialNode();
+      if (null == materialNode) {
+	return;
+      }
+
+      IntPtr title = Marshal.StringToHGlobalAnsi(mMaterialExplorerTitle);
+      Module1.PutMtlToUserLibrary(materialNode.GetMaterial(), mHwnd, (sbyte*)title);
+      Marshal.FreeHGlobal(title);
     }
 
     // Private Construction

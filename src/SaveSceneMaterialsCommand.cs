@@ -6,7 +6,8 @@ using LayoutTransToken = System.UInt64;
 
 namespace MaxMaterialBindings {
   /// <summary>
-  /// Always valid, with the default execution from its base class.
+  /// Always valid. It asks the host, through MAXScript, to save the scene's materials as a
+  /// material library.
   /// </summary>
   public class SaveSceneMaterialsCommand : MaterialExplorerBaseCommand {
     public static Command Create() {
@@ -27,6 +28,10 @@ namespace MaxMaterialBindings {
     public override bool IsValid() {
       bool valid = true;
       return valid;
+    }
+
+    public override void Execute() {
+      MaxscriptSDK.ExecuteMaxscriptCommand("(local f = getSaveFileName types:\"Material Libraries (*.mat)|*.mat|\"; if f != undefined do saveTempMaterialLibrary sceneMaterials f)");
     }
 
     private SaveSceneMaterialsCommand() {

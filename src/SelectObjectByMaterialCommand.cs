@@ -3,7 +3,6 @@ using System.Text;
 using System.Runtime.InteropServices;
 
 using ExplorerFramework;
-using ManagedServices.Dlls.AssetBrowserIFace;
 using MaxExplorerBindings;
 
 using ManagedServices;
@@ -34,6 +33,35 @@ namespace MaxMaterialBindings
             bool isValid = (null != GetSingleSelectedMaterialNode());
 
             return isValid;
+        }
+
+        /// <summary>
+        /// Replaces the viewport selection with every scene object whose material is the chosen one.
+        /// </summary>
+        public override unsafe void Execute()
+        {
+            TraversalMaterialBaseNode materialNode = GetSingleSelectedMaterialNode();
+            if (null == materialNode)
+            {
+                return;
+            }
+
+            INodeTab sceneNodes;
+            INodeTab usingNodes;
+            Module1.NodeTabInit(&sceneNodes);
+            Module1.NodeTabInit(&usingNodes);
+            Module1.GetSceneNodes(&sceneNodes);
+            for (int i = 0; i < Module1.NodeTabCount((x*)&sceneNodes); ++i)
+            {
+                INode* node = *Module1.NodeTabElementAt((x*)&sceneNodes, i);
+                if (materialNode.GetMaterial() == Module1.INodeGetMtl(node))
+                {
+                    Module1.NodeTabAppendNode(&usingNodes, node, false, 0);
+                }
+            }
+            Module1.SetNodeSelection(&usingNodes);
+            Module1.NodeTabRelease(&usingNodes);
+            Module1.NodeTabRelease(&sceneNodes);
         }
 
         public override string Name

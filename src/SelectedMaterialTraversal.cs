@@ -67,5 +67,7 @@ namespace MaxMaterialBindings
         {
             return new SelectedMaterialTraversalPolicy();
         }
+
+        private TraversalMaterialBaseNode mMaterialNode;
     }
 }

@@ -3,7 +3,6 @@ using System.Text;
 using System.Runtime.InteropServices;
 
 using ExplorerFramework;
-using ManagedServices.Dlls.AssetBrowserIFace;
 using MaxExplorerBindings;
 
 using ManagedServices;

@@ -4,7 +4,6 @@ using MaxExplorerBindings;
 using ExplorerFramework;
 using CSharpUtilities;
 using LayoutTransToken = System.UInt64;
-using LayoutScope = ExplorerFramework.LayoutScope;
 using ManagedServices;
 
 namespace MaxMaterialBindings {
@@ -12,7 +11,7 @@ namespace MaxMaterialBindings {
   /// Base node class for material traversals
   /// </summary>
   public abstract class TraversalBaseNode : ReferenceTargetTraversalNode {
-    private CachedThumbnailIconSet mCachedThumbnailIconSet;
+    private CachedThumbnailIconSet mCachedThumbnailIconSet = new CachedThumbnailIconSet();
     private string mCustomizedName;
     private List<TraversalNode> mCustomizedChildren;
 

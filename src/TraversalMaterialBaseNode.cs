@@ -7,6 +7,26 @@ namespace MaxMaterialBindings
     public abstract partial class TraversalMaterialBaseNode : TraversalBaseNode
     {
         /// <summary>
+        /// Keeps the material as this node's reference target; subIndexInParent is the slot the
+        /// material fills in its parent.
+        /// </summary>
+        protected unsafe TraversalMaterialBaseNode(MtlBase* material, int subIndexInParent)
+        {
+            SetReferenceTarget((ReferenceTarget*)material);
+            mInParentSubIndex = subIndexInParent;
+        }
+
+        public unsafe MtlBase* GetMaterial()
+        {
+            return (MtlBase*)GetReferenceTarget();
+        }
+
+        /// <summary>
+        /// Create a copy of this node, with the same material and sub-index but no parent
+        /// </summary>
+        public abstract TraversalMaterialBaseNode Clone();
+
+        /// <summary>
         /// Marshalled as a one-byte bool to match the native bool return type.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
@@ -56,6 +76,31 @@ namespace MaxMaterialBindings
             }
         }
 
+        internal override unsafe string GetName()
+        {
+            MtlBase* pMat = GetMaterial();
+            // A node with no material still shows a readable name from resources.
+            return (null == pMat) ? MaxMaterialBindingsResources.GetString("NullMaterialNodeName") : new string(Module1.CStrData(Module1.MtlBaseGetName(pMat)));
+        }
+
+        /// <summary>
+        /// Renames the material in the host; a node without a material has nothing to rename.
+        /// </summary>
+        internal override unsafe void SetName(string name)
+        {
+            MtlBase* pMat = GetMaterial();
+            if (null == pMat)
+            {
+                return;
+            }
+            CStr nativeName;
+            IntPtr text = Marshal.StringToHGlobalAnsi(name);
+            Module1.CStrConstruct(&nativeName, (sbyte*)text);
+            Module1.MtlBaseSetName(pMat, &nativeName);
+            Module1.CStrDestruct(&nativeName);
+            Marshal.FreeHGlobal(text);
+        }
+
         [return: MarshalAs(UnmanagedType.U1)]
         internal override bool IsNameReadonly()
         {
@@ -86,5 +131,8 @@ namespace MaxMaterialBindings
             renderer = ThumbnailIconRenderer.GetInstance();
             return renderer.RenderThumbnailIcon(GetMaterial(), iconType);
         }
+
+        private int mInParentSubIndex;
+        private MaterialNodeComparer mComparer;
     }
 }

@@ -5,7 +5,6 @@ using ExplorerFramework;
 using LayoutTransToken = System.UInt64;
 using MaxExplorerBindings;
 using ManagedServices;
-using ManagedServices.AppSDK;
 
 namespace MaxMaterialBindings {
   /// <summary>

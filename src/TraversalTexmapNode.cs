@@ -26,6 +26,18 @@ namespace MaxMaterialBindings
         }
 
         /// <summary>
+        /// Create a copy of this node
+        /// </summary>
+        /// <returns>The cloned node</returns>
+        public override unsafe TraversalMaterialBaseNode Clone()
+        {
+            // The clone keeps the same map and sub-index but gets no parent, so its comparer
+            // path holds only its own entry.
+            TraversalMaterialBaseNode cloned = new TraversalTexmapNode((Texmap*)GetMaterial(), SubIndexInParent);
+            return cloned;
+        }
+
+        /// <summary>
         /// Get the built-in thumbnail icon
         /// </summary>
         /// <returns>Built-in small thumbnail icon</returns>
@@ -33,5 +45,7 @@ namespace MaxMaterialBindings
         {
             return sBuiltInIcon;
         }
+
+        private static CSharpUtilities.MultiIcon sBuiltInIcon;
     }
 }

@@ -41,5 +41,7 @@ namespace MaxMaterialBindings
         {
             return sBuiltInIcon;
         }
+
+        private static CSharpUtilities.MultiIcon sBuiltInIcon;
     }
 }

@@ -5,9 +5,7 @@ using System.Text;
 using System.ComponentModel;
 using System.Collections;
 
-using CSharpUtilities.SynchronizeInvoke;
 using ManagedServices;
-using ManagedServices.Dlls.AssetBrowserIFace;
 using ExplorerFramework;
 using MSUIntPtr = System.UIntPtr;
 using MaxExplorerBindings;
