@@ -68,6 +68,6 @@ namespace MaxMaterialBindings {
 
     // Internal member variables
 
-    private MaterialNodeComparer mComparer;
+    private MaterialNodeComparer mComparer = new MaterialNodeComparer();
   }
 }

@@ -48,6 +48,10 @@ namespace MaxMaterialBindings.Tests {
       Assert.Equal(3, textures.Distinct().Count());
       Assert.False(texture.Equals(texture.Clone()));
       Assert.False(texture.Equals(null));
+
+      // Objects nodes hold no material: any two are equal and hash alike.
+      Assert.Equal(new TraversalObjectsNode(), new TraversalObjectsNode());
+      Assert.Equal(new TraversalObjectsNode().GetHashCode(), new TraversalObjectsNode().GetHashCode());
     }
 
     [Fact]
