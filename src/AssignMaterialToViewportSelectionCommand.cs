@@ -60,8 +60,8 @@ namespace MaxMaterialBindings {
       INodeTab selectedNodes;
       Module1.NodeTabInit(&selectedNodes);
       Module1.GetSelectedNodes(&selectedNodes);
-      for (int i = 0; i < Module1.NodeTabCount((x*)&selectedNodes); ++i) {
-	Module1.INodeSetMtl(*Module1.NodeTabElementAt((x*)&selectedNodes, i), materialNode.GetMaterial());
+      for (int i = 0; i < Module1.NodeTabCount((NodeTab*)&selectedNodes); ++i) {
+	Module1.INodeSetMtl(*Module1.NodeTabElementAt((NodeTab*)&selectedNodes, i), materialNode.GetMaterial());
       }
       Module1.NodeTabRelease(&selectedNodes);
     }

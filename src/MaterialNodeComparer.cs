@@ -7,7 +7,7 @@ namespace MaxMaterialBindings {
   /// reads the comparer as that table; the hash is kept up to date as entries are pushed.
   /// </summary>
   internal unsafe struct NativeMaterialNodeComparer {
-    public aq mEntries;
+    public EntryTab mEntries;
     public int mHash;
 
     /// <summary>
@@ -52,7 +52,7 @@ namespace MaxMaterialBindings {
     }
 
     public override int GetHashCode() {
-      return Module1.wj(mNative);
+      return Module1.ComparerHash(mNative);
     }
 
     private NativeMaterialNodeComparer* mNative;

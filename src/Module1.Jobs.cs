@@ -13,7 +13,7 @@ namespace MaxMaterialBindings
     /// <summary>
     /// The comparer's cheap hash, kept up to date as entries are pushed.
     /// </summary>
-    internal static int wj(MaxMaterialBindings.NativeMaterialNodeComparer* comparer)
+    internal static int ComparerHash(MaxMaterialBindings.NativeMaterialNodeComparer* comparer)
     {
       return comparer->mHash;
     }
@@ -21,7 +21,7 @@ namespace MaxMaterialBindings
     /// <summary>
     /// Orders two entries by material address, then by sub-index, and returns -1, 0 or 1.
     /// </summary>
-    internal static int wl(MaxMaterialBindings.NativeMaterialNodeComparer.Entry* entry, MaxMaterialBindings.NativeMaterialNodeComparer.Entry* other)
+    internal static int CompareEntry(MaxMaterialBindings.NativeMaterialNodeComparer.Entry* entry, MaxMaterialBindings.NativeMaterialNodeComparer.Entry* other)
     {
       if (entry->mMaterial != other->mMaterial)
       {

@@ -52,17 +52,17 @@ namespace MaxMaterialBindings
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public extern static void* BaseInterfaceGetInterfaceById(BaseInterface* iface, uint id);
     [DllImport("maxsdk", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static x* NodeTabConstruct(x* tab);
+    public extern static NodeTab* NodeTabConstruct(NodeTab* tab);
     [DllImport("maxsdk", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeTabDestruct(x* tab);
+    public extern static void NodeTabDestruct(NodeTab* tab);
     [DllImport("maxsdk", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static int NodeTabCount(x* tab);
+    public extern static int NodeTabCount(NodeTab* tab);
     /// <summary>
     /// The index is a 64-bit value, and callers must keep it below NodeTabCount. Passing an int
     /// from a loop widens it implicitly.
     /// </summary>
     [DllImport("maxsdk", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static INode** NodeTabElementAt(x* tab, long index);
+    public extern static INode** NodeTabElementAt(NodeTab* tab, long index);
     /// <summary>
     /// Works on the header pointer by address, so the table header may be reallocated and written
     /// back through it.
@@ -163,27 +163,27 @@ namespace MaxMaterialBindings
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public extern static void MtlBaseSetFlags(MtlBase* mtl, uint flags);
     [DllImport("maxsdk", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static aq* EntryTabConstruct(aq* tab);
+    public extern static EntryTab* EntryTabConstruct(EntryTab* tab);
     [DllImport("maxsdk", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void EntryTabDestruct(aq* tab);
+    public extern static void EntryTabDestruct(EntryTab* tab);
     [DllImport("maxsdk", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static int EntryTabCount(aq* tab);
+    public extern static int EntryTabCount(EntryTab* tab);
     /// <summary>
     /// Inserts count entries at position at and returns an int result.
     /// </summary>
     [DllImport("maxsdk", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static int EntryTabInsert(aq* tab, int at, MaxMaterialBindings.NativeMaterialNodeComparer.Entry* items, int count);
+    public extern static int EntryTabInsert(EntryTab* tab, int at, MaxMaterialBindings.NativeMaterialNodeComparer.Entry* items, int count);
     /// <summary>
     /// Replaces the contents of tab with those of source and returns tab.
     /// </summary>
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static aq* EntryTabAssign(aq* tab, aq* source);
+    public extern static EntryTab* EntryTabAssign(EntryTab* tab, EntryTab* source);
     /// <summary>
     /// Returns a pointer into the table's own storage. Any insert or assign that can grow the table
     /// may move that storage, so do not hold the pointer across such calls.
     /// </summary>
     [DllImport("maxsdk", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static MaxMaterialBindings.NativeMaterialNodeComparer.Entry* EntryTabElementAt(aq* tab, long index);
+    public extern static MaxMaterialBindings.NativeMaterialNodeComparer.Entry* EntryTabElementAt(EntryTab* tab, long index);
     [DllImport("maxsdk", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public extern static CStr* CStrConstruct(CStr* str);
     [DllImport("maxsdk", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
@@ -247,7 +247,7 @@ namespace MaxMaterialBindings
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public extern static int AnimatableIsKeyAtTime(Animatable* anim, int time, uint flags);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static int AnimatableGetKeyTimes(Animatable* anim, w* times, Interval range, uint flags);
+    public extern static int AnimatableGetKeyTimes(Animatable* anim, TimeTab* times, Interval range, uint flags);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public extern static int AnimatableGetKeySelState(Animatable* anim, BitArray* selection, Interval range, uint flags);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
@@ -267,9 +267,9 @@ namespace MaxMaterialBindings
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public extern static void AnimatableMethod27(Animatable* anim, int value);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void AnimatableMethod28(Animatable* anim, ao* context, uint flags);
+    public extern static void AnimatableMethod28(Animatable* anim, TrackViewContext* context, uint flags);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void AnimatableMethod29(Animatable* anim, int index, ao* context, uint flags);
+    public extern static void AnimatableMethod29(Animatable* anim, int index, TrackViewContext* context, uint flags);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public extern static void AnimatableMethod30(Animatable* anim, int first, int second);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
@@ -329,7 +329,7 @@ namespace MaxMaterialBindings
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public extern static int AnimatableMethod56(Animatable* anim, int value);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static int AnimatableMethod57(Animatable* anim, ao* context, Box2* rect, Box2* viewRect, float pixelsPerTick, int timeOffset, uint flags);
+    public extern static int AnimatableMethod57(Animatable* anim, TrackViewContext* context, Box2* rect, Box2* viewRect, float pixelsPerTick, int timeOffset, uint flags);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public extern static int AnimatableMethod58(Animatable* anim, ParamDimensionBase* dim, HDC__* dc, Box2* rect, Box2* viewRect, float pixelsPerTick, int timeOffset, uint flags);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
@@ -337,11 +337,11 @@ namespace MaxMaterialBindings
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public extern static int AnimatableMethod60(Animatable* anim, ParamDimensionBase* dim, HDC__* dc, Box2* rect, Box2* viewRect, float pixelsPerTick, int timeOffset, float rangeMin, int rangeMax, uint flags);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static int AnimatableMethod61(Animatable* anim, ParamDimensionBase* dim, ao* context, Box2* rect, Box2* viewRect, float pixelsPerTick, int timeOffset, float rangeMin, int rangeMax, uint flags);
+    public extern static int AnimatableMethod61(Animatable* anim, ParamDimensionBase* dim, TrackViewContext* context, Box2* rect, Box2* viewRect, float pixelsPerTick, int timeOffset, float rangeMin, int rangeMax, uint flags);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public extern static int AnimatableMethod62(Animatable* anim, int index, ParamDimensionBase* dim, HDC__* dc, Box2* rect, Box2* viewRect, float pixelsPerTick, int timeOffset, float rangeMin, int rangeMax, uint flags);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static int AnimatableMethod63(Animatable* anim, int index, ParamDimensionBase* dim, ao* context, Box2* rect, Box2* viewRect, float pixelsPerTick, int timeOffset, float rangeMin, int rangeMax, uint flags);
+    public extern static int AnimatableMethod63(Animatable* anim, int index, ParamDimensionBase* dim, TrackViewContext* context, Box2* rect, Box2* viewRect, float pixelsPerTick, int timeOffset, float rangeMin, int rangeMax, uint flags);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public extern static void AnimatableMethod64(Animatable* anim, int index, ParamDimensionBase* dim, sbyte* status, HWND__* parent, IObjParam* ip, uint flags);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
@@ -386,59 +386,59 @@ namespace MaxMaterialBindings
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public extern static int ReferenceMakerEnumDependents(ReferenceMaker* maker, DependentEnumProc* proc);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify01(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify01(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify02(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify02(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify03(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify03(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify04(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify04(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify05(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify05(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify06(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify06(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify07(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify07(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify08(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify08(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify09(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify09(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify10(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify10(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify11(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify11(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify12(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify12(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify13(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify13(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify14(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify14(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify15(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify15(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify16(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify16(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify17(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify17(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify18(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify18(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify19(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify19(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify20(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify20(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify21(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify21(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify22(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify22(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify23(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify23(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify24(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify24(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify25(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify25(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify26(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify26(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static void NodeEventCallbackNotify27(INodeEventCallback* callback, ay* nodes);
+    public extern static void NodeEventCallbackNotify27(INodeEventCallback* callback, EventNodeTab* nodes);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public extern static void NodeEventCallbackMethod01(INodeEventCallback* callback);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
@@ -607,7 +607,7 @@ namespace MaxMaterialBindings
     [DllImport("maxsdk", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public extern static int NodeTabAppendNode(INodeTab* tab, INode* node, [MarshalAs(UnmanagedType.U1)] bool allowDuplicates, int growBy);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public extern static int NodeTabResize(x* tab, int count);
+    public extern static int NodeTabResize(NodeTab* tab, int count);
     /// <summary>
     /// Resizes the table to count items of itemSize bytes and may reallocate *header.
     /// </summary>
@@ -669,12 +669,12 @@ namespace MaxMaterialBindings
 
     /// <summary>
     /// Constructs the node table in place and returns the same pointer, so construction can be
-    /// chained. The INodeTab storage is reinterpreted as x, so both views must share one layout.
+    /// chained. The INodeTab storage is reinterpreted as NodeTab, so both views must share one layout.
     /// Pair each call with NodeTabRelease.
     /// </summary>
     internal static INodeTab* NodeTabInit(INodeTab* tab)
     {
-      NodeTabConstruct((x*)tab);
+      NodeTabConstruct((NodeTab*)tab);
       return tab;
     }
 
@@ -683,17 +683,17 @@ namespace MaxMaterialBindings
     /// </summary>
     internal static void NodeTabRelease(INodeTab* tab)
     {
-      NodeTabDestruct((x*)tab);
+      NodeTabDestruct((NodeTab*)tab);
     }
 
     /// <summary>
-    /// Two comparers are equal only if their wj values match and CompareEntries returns 0. The wj
-    /// check runs first, so a mismatch returns false without walking any entries.
+    /// Two comparers are equal only if their ComparerHash values match and CompareEntries returns 0.
+    /// The hash check runs first, so a mismatch returns false without walking any entries.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool ComparerEquals(MaxMaterialBindings.NativeMaterialNodeComparer* comparer, MaxMaterialBindings.NativeMaterialNodeComparer* other)
     {
-      if (wj(comparer) != wj(other))
+      if (ComparerHash(comparer) != ComparerHash(other))
       {
         return false;
       }
@@ -703,7 +703,7 @@ namespace MaxMaterialBindings
     /// <summary>
     /// Orders two comparers lexicographically by their entry tables and returns a negative, zero or
     /// positive value. Entries are compared pairwise up to the shorter count, and the first nonzero
-    /// result from wl decides. If all shared entries tie, the shorter table sorts first. Example:
+    /// result from CompareEntry decides. If all shared entries tie, the shorter table sorts first. Example:
     /// with counts 3 and 5 and the first 3 pairs equal, the result is -1; with equal counts and all
     /// pairs equal, it is 0. Two empty tables compare as 0.
     /// </summary>
@@ -712,14 +712,14 @@ namespace MaxMaterialBindings
       // The comparer pointer is reinterpreted as the entry table itself. This only works while
       // that table stays the first member of the comparer at offset zero, so moving it would break
       // every call here.
-      int count = EntryTabCount((aq*)comparer);
-      int otherCount = EntryTabCount((aq*)other);
+      int count = EntryTabCount((EntryTab*)comparer);
+      int otherCount = EntryTabCount((EntryTab*)other);
       // Limiting the loop to the smaller count keeps EntryTabElementAt within bounds for both
       // tables.
       int shared = count < otherCount ? count : otherCount;
       for (int i = 0; i < shared; i++)
       {
-        int result = wl(EntryTabElementAt((aq*)comparer, i), EntryTabElementAt((aq*)other, i));
+        int result = CompareEntry(EntryTabElementAt((EntryTab*)comparer, i), EntryTabElementAt((EntryTab*)other, i));
         if (result != 0)
         {
           return result;
@@ -768,14 +768,14 @@ namespace MaxMaterialBindings
     /// </summary>
     internal static void ComparerDestruct(MaxMaterialBindings.NativeMaterialNodeComparer* comparer)
     {
-      EntryTabDestruct((aq*)comparer);
+      EntryTabDestruct((EntryTab*)comparer);
     }
 
     /// <summary>
     /// Constructs an empty native string in place over the caller's storage. That storage must be
     /// at least as large as a CStr, and it must later be released with ManagedStringRelease.
     /// </summary>
-    internal static ManagedServices.ar* ManagedStringInit(ManagedServices.ar* str)
+    internal static ManagedServices.ManagedString* ManagedStringInit(ManagedServices.ManagedString* str)
     {
       CStrConstruct((CStr*)str);
       return str;
@@ -785,7 +785,7 @@ namespace MaxMaterialBindings
     /// Destructs the string in place without freeing the storage around it. Call it exactly once
     /// for each ManagedStringInit.
     /// </summary>
-    internal static void ManagedStringRelease(ManagedServices.ar* str)
+    internal static void ManagedStringRelease(ManagedServices.ManagedString* str)
     {
       CStrDestruct((CStr*)str);
     }
@@ -811,14 +811,14 @@ namespace MaxMaterialBindings
     /// be paired with exactly one Free or the facade is never collected. Any value already in the
     /// slot is overwritten without being freed.
     /// </summary>
-    internal static au* DataFacadeRootInit(au* root, ExplorerFramework.DataFacade facade)
+    internal static DataFacadeRoot* DataFacadeRootInit(DataFacadeRoot* root, ExplorerFramework.DataFacade facade)
     {
       *(IntPtr*)root = GCHandle.ToIntPtr(GCHandle.Alloc(facade));
       return root;
     }
 
     [DebuggerStepThrough]
-    internal static void DataFacadeRootFree(au* root)
+    internal static void DataFacadeRootFree(DataFacadeRoot* root)
     {
       GCHandle handle = GCHandle.FromIntPtr(*(IntPtr*)root);
       handle.Free();
@@ -830,7 +830,7 @@ namespace MaxMaterialBindings
     /// from DataFacadeRootInit; a zeroed slot makes FromIntPtr throw. The cast throws if the handle
     /// target is not a DataFacade.
     /// </summary>
-    internal static ExplorerFramework.DataFacade DataFacadeRootGet(au* root)
+    internal static ExplorerFramework.DataFacade DataFacadeRootGet(DataFacadeRoot* root)
     {
       GCHandle handle = GCHandle.FromIntPtr(*(IntPtr*)root);
       return (ExplorerFramework.DataFacade)handle.Target;
@@ -841,14 +841,14 @@ namespace MaxMaterialBindings
     /// keeps the listener alive while native code holds root, and it must be released by exactly
     /// one ListenerRootFree.
     /// </summary>
-    internal static av* ListenerRootInit(av* root, MaxMaterialBindings.SceneMaterialNotificationListener listener)
+    internal static ListenerRoot* ListenerRootInit(ListenerRoot* root, MaxMaterialBindings.SceneMaterialNotificationListener listener)
     {
       *(IntPtr*)root = GCHandle.ToIntPtr(GCHandle.Alloc(listener));
       return root;
     }
 
     [DebuggerStepThrough]
-    internal static void ListenerRootFree(av* root)
+    internal static void ListenerRootFree(ListenerRoot* root)
     {
       GCHandle handle = GCHandle.FromIntPtr(*(IntPtr*)root);
       handle.Free();

@@ -51,9 +51,9 @@ namespace MaxMaterialBindings
             Module1.NodeTabInit(&sceneNodes);
             Module1.NodeTabInit(&usingNodes);
             Module1.GetSceneNodes(&sceneNodes);
-            for (int i = 0; i < Module1.NodeTabCount((x*)&sceneNodes); ++i)
+            for (int i = 0; i < Module1.NodeTabCount((NodeTab*)&sceneNodes); ++i)
             {
-                INode* node = *Module1.NodeTabElementAt((x*)&sceneNodes, i);
+                INode* node = *Module1.NodeTabElementAt((NodeTab*)&sceneNodes, i);
                 if (materialNode.GetMaterial() == Module1.INodeGetMtl(node))
                 {
                     Module1.NodeTabAppendNode(&usingNodes, node, false, 0);

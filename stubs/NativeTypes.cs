@@ -46,11 +46,11 @@ public struct TimeMap { }
 public struct TrackClipObject { }
 public struct TrackHitRecord { }
 public struct UVGen { }
-public struct ao { }
-public struct au { }
-public struct av { }
-public struct ay { }
-public struct w { }
+public struct TrackViewContext { }
+public struct DataFacadeRoot { }
+public struct ListenerRoot { }
+public struct EventNodeTab { }
+public struct TimeTab { }
 public enum RefResult { }
 public enum IOResult { }
 public enum SysNodeContext { }
@@ -59,8 +59,8 @@ public enum SysNodeContext { }
 public unsafe struct CStr { private void* mData; }
 
 /// <summary>A native table (of entries, of nodes): its items and their count.</summary>
-public unsafe struct aq { private void* mItems; private int mCount; }
-public unsafe struct x { private void* mItems; private int mCount; }
+public unsafe struct EntryTab { private void* mItems; private int mCount; }
+public unsafe struct NodeTab { private void* mItems; private int mCount; }
 public unsafe struct INodeTab { private void* mItems; private int mCount; }
 
 public struct IMaterialViewportShading { public enum ShadingModel { } }
@@ -74,6 +74,6 @@ public struct IStdUVGenInterface {
   public enum EnvmapCoordinates { ENVMAP_SPHERICAL = 1, ENVMAP_CYLINDRICAL = 2, ENVMAP_SHRINK = 3, ENVMAP_SCREEN = 4 }
 }
 
-namespace ManagedServices { public struct ar { } }
+namespace ManagedServices { public struct ManagedString { } }
 namespace MaxSDK { public struct SingleWeakRefMaker { } }
 namespace MaxSDK.AssetManagement { public struct AssetId { } }
