@@ -1,5 +1,6 @@
 // Does the host application's part: builds a small scene in the host stand-ins, then runs every
-// job of the material bindings through their own classes and prints what came back.
+// command, column and node of the material bindings through their own classes and prints what
+// came back.
 using System;
 using System.ComponentModel;
 using System.Linq;

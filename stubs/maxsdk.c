@@ -1,7 +1,7 @@
 /* Stand-in for the host's native SDK (libmaxsdk.so): the scene, its materials and maps, nodes,
  * selection, material browser and user library, and the native tables and strings that Module1
- * calls. Only the natives that a job calls are here; the Stub* functions let a test or the example
- * build and read the scene, as the host application would. */
+ * calls. Only the natives that the bindings call are here; the Stub* functions let a test or the
+ * example build and read the scene, as the host application would. */
 #include <stdlib.h>
 #include <string.h>
 

@@ -6,7 +6,8 @@ using System.Runtime.CompilerServices;
 namespace MaxMaterialBindings
 {
   /// <summary>
-  /// The comparer helpers that Module1 calls, and the host calls that the material jobs need.
+  /// The comparer helpers that Module1 calls, and the host calls on materials, maps, nodes, the
+  /// material browser and the user library.
   /// </summary>
   internal unsafe partial class Module1
   {
