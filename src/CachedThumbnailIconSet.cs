@@ -57,7 +57,6 @@ namespace MaxMaterialBindings {
     /// </summary>
     public CachedThumbnailIcon TryGetIcon(ThumbnailIconType iconType) {
       CachedThumbnailIcon cachedThumbnailIcon = null;
-      cachedThumbnailIcon = null;
 
       if (mCachedThumbnailDictionary.TryGetValue(iconType, out cachedThumbnailIcon)) {
 	return cachedThumbnailIcon;

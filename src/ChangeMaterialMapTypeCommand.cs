@@ -55,7 +55,6 @@ namespace MaxMaterialBindings {
       }
 
       TraversalNode selectedNode;
-      selectedNode = null;
       selectedNode = Explorer.GetSelectedNodes()[0];
 
       uint selectedClassID;

@@ -69,8 +69,8 @@ namespace MaxMaterialBindings {
 	return;
       }
 
-      List<TraversalNode> subTexmapNodes = null;
-      subTexmapNodes = new List<TraversalNode>();
+      List<TraversalNode> subMtlBaseNodes = null;
+      subMtlBaseNodes = new List<TraversalNode>();
 
       // Nothing is deleted if any node fails the check, so the command never deletes part of a
       // mixed selection.
@@ -81,7 +81,7 @@ namespace MaxMaterialBindings {
 	selectedNode = selectedNodes[i];
 
 	if (IsSubMtlBaseNode(selectedNode)) {
-	  subTexmapNodes.Add(selectedNode);
+	  subMtlBaseNodes.Add(selectedNode);
 	} else {
 	  return;
 	}
@@ -91,10 +91,10 @@ namespace MaxMaterialBindings {
       // in the list.
       TraversalNodeDepthComparer comparer = null;
       comparer = new TraversalNodeDepthComparer();
-      subTexmapNodes.Sort(comparer);
+      subMtlBaseNodes.Sort(comparer);
 
-      foreach (TraversalNode subTexmapNode in subTexmapNodes) {
-	DeleteSubMtlBase(subTexmapNode);
+      foreach (TraversalNode subMtlBaseNode in subMtlBaseNodes) {
+	DeleteSubMtlBase(subMtlBaseNode);
       }
     }
 

@@ -17,7 +17,6 @@ namespace MaxMaterialBindings {
       TraversalNode rootTraversalNode = null;
 
       // We are looking for the topmost MtlBaseNode
-      rootTraversalNode = null;
 
       if (null == node) {
 	return null;

@@ -757,9 +757,9 @@ namespace MaxMaterialBindings
       ComparerDestruct(comparer);
       if ((flags & 1u) != 0u)
       {
-        delete((void*)comparer);
+        delete(comparer);
       }
-      return (void*)comparer;
+      return comparer;
     }
 
     /// <summary>

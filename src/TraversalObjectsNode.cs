@@ -19,11 +19,11 @@ namespace MaxMaterialBindings {
     public override bool Equals(object other) {
       // Two nodes are equal when their comparers are equal, so GetHashCode must use that same
       // comparer.
-      TraversalObjectsNode othertmNode = null;
-      othertmNode = other as TraversalObjectsNode;
+      TraversalObjectsNode otherNode = null;
+      otherNode = other as TraversalObjectsNode;
 
-      if (null != (object)othertmNode) {
-	return mComparer.Equals(othertmNode.mComparer);
+      if (null != otherNode) {
+	return mComparer.Equals(otherNode.mComparer);
       } else {
 	return false;
       }
@@ -59,7 +59,7 @@ namespace MaxMaterialBindings {
       string name = null;
 
       name = MaxMaterialBindingsResources.GetString("TraversalObjectsNodeName");
-      if (null != (object)name) {
+      if (null != name) {
 	return name;
       } else {
 	return string.Empty;

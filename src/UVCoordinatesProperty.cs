@@ -261,12 +261,12 @@ namespace MaxMaterialBindings
         /// -1 matches neither list's slot types, so it selects the empty default list.
         /// </summary>
         private static int sMapSlotNone = -1;
-        private static int sCoodinatesIdNone = -1;
+        private static int sCoordinatesIdNone = -1;
 
         /// <summary>
         /// With slot -1 this instance has no choices and shows "None". It is built when the class
         /// is first used, so the resource lookup runs then.
         /// </summary>
-        private static UVCoordinatesDataSource sDummyDataSource = new UVCoordinatesDataSource(sCoodinatesIdNone, sMapSlotNone);
+        private static UVCoordinatesDataSource sDummyDataSource = new UVCoordinatesDataSource(sCoordinatesIdNone, sMapSlotNone);
     }
 }
